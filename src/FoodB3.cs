@@ -1,0 +1,543 @@
+using UnityEngine;
+using UnityEngine.UI;
+using BayatGames.SaveGameFree;
+
+public class FoodB3 : MonoBehaviour
+{
+    /// <summary>
+    /// Static, so every instance and every static caller reads one shared price. At 2000000000 the
+    /// display falls in the "B" band and shows "2.0B".
+    /// </summary>
+    public static double Cost = 2000000000;
+
+    /// <summary>
+    /// Holds the scaled value for the current band. It is only used while building the label.
+    /// </summary>
+    double CostRewrite;
+    Text CostText;
+
+    public static Button Food;
+
+    /// <summary>
+    /// Turns Cost into a short label: divide by the band's power of a thousand, format with one
+    /// decimal and append that band's suffix. Each band runs from 1000^n up to, but not including,
+    /// 1000^(n+1). The bands climb from K, M, B and T through doubled letters up to ZZ below
+    /// 1E+171.
+    /// </summary>
+    void CostUIFormula()
+    {
+        // Zero gives an empty label rather than "0".
+        if (Cost == 0)
+        {
+            CostText.text = null;
+        }
+
+        else if (Cost >= 1000 && Cost < 1000000)
+        {
+
+            // Example: 1500 / 1000 = 1.5, shown as "1.5K".
+            CostRewrite = Cost / 1000;
+            CostText.text = CostRewrite.ToString("0.0") + "K";
+
+        }
+
+        else if (Cost >= 1000000 && Cost < 1000000000)
+        {
+
+            CostRewrite = Cost / 1000000;
+            CostText.text = CostRewrite.ToString("0.0") + "M";
+
+        }
+
+        else if (Cost >= 1000000000 && Cost < 1000000000000)
+        {
+
+            // The current price lands here: 2000000000 / 1E+9 = 2, shown as "2.0B".
+            CostRewrite = Cost / 1000000000;
+            CostText.text = CostRewrite.ToString("0.0") + "B";
+
+        }
+
+        else if (Cost >= 1000000000000 && Cost < 1000000000000000)
+        {
+
+            CostRewrite = Cost / 1000000000000;
+            CostText.text = CostRewrite.ToString("0.0") + "T";
+
+        }
+
+        else if (Cost >= 1000000000000000 && Cost < 1000000000000000000)
+        {
+
+            CostRewrite = Cost / 1000000000000000;
+            CostText.text = CostRewrite.ToString("0.0") + "aa";
+
+        }
+
+        else if (Cost >= 1000000000000000000 && Cost < 1E+21)
+        {
+
+            CostRewrite = Cost / 1000000000000000000;
+            CostText.text = CostRewrite.ToString("0.0") + "bb";
+
+        }
+
+        else if (Cost >= 1E+21 && Cost < 1E+24)
+        {
+
+            CostRewrite = Cost / 1E+21;
+            CostText.text = CostRewrite.ToString("0.0") + "cc";
+
+        }
+
+        else if (Cost >= 1E+24 && Cost < 1E+27)
+        {
+
+            CostRewrite = Cost / 1E+24;
+            CostText.text = CostRewrite.ToString("0.0") + "dd";
+
+        }
+
+        else if (Cost >= 1E+27 && Cost < 1E+30)
+        {
+
+            CostRewrite = Cost / 1E+27;
+            CostText.text = CostRewrite.ToString("0.0") + "ee";
+
+        }
+
+        else if (Cost >= 1E+30 && Cost < 1E+33)
+        {
+
+            CostRewrite = Cost / 1E+30;
+            CostText.text = CostRewrite.ToString("0.0") + "ff";
+
+        }
+
+        else if (Cost >= 1E+33 && Cost < 1E+36)
+        {
+
+            CostRewrite = Cost / 1E+33;
+            CostText.text = CostRewrite.ToString("0.0") + "gg";
+
+        }
+
+        else if (Cost >= 1E+36 && Cost < 1E+39)
+        {
+
+            CostRewrite = Cost / 1E+36;
+            CostText.text = CostRewrite.ToString("0.0") + "hh";
+
+        }
+
+        else if (Cost >= 1E+39 && Cost < 1E+42)
+        {
+
+            CostRewrite = Cost / 1E+39;
+            CostText.text = CostRewrite.ToString("0.0") + "ii";
+
+        }
+
+        else if (Cost >= 1E+42 && Cost < 1E+45)
+        {
+
+            CostRewrite = Cost / 1E+42;
+            CostText.text = CostRewrite.ToString("0.0") + "jj";
+
+        }
+
+        else if (Cost >= 1E+45 && Cost < 1E+48)
+        {
+
+            CostRewrite = Cost / 1E+45;
+            CostText.text = CostRewrite.ToString("0.0") + "kk";
+
+        }
+
+        else if (Cost >= 1E+48 && Cost < 1E+51)
+        {
+
+            CostRewrite = Cost / 1E+48;
+            CostText.text = CostRewrite.ToString("0.0") + "ll";
+
+        }
+
+        else if (Cost >= 1E+51 && Cost < 1E+54)
+        {
+
+            CostRewrite = Cost / 1E+51;
+            CostText.text = CostRewrite.ToString("0.0") + "mm";
+
+        }
+
+        else if (Cost >= 1E+54 && Cost < 1E+57)
+        {
+
+            CostRewrite = Cost / 1E+54;
+            CostText.text = CostRewrite.ToString("0.0") + "nn";
+
+        }
+
+        else if (Cost >= 1E+57 && Cost < 1E+60)
+        {
+
+            CostRewrite = Cost / 1E+57;
+            CostText.text = CostRewrite.ToString("0.0") + "oo";
+
+        }
+
+        else if (Cost >= 1E+60 && Cost < 1E+63)
+        {
+
+            CostRewrite = Cost / 1E+60;
+            CostText.text = CostRewrite.ToString("0.0") + "pp";
+
+        }
+
+        else if (Cost >= 1E+63 && Cost < 1E+66)
+        {
+
+            CostRewrite = Cost / 1E+63;
+            CostText.text = CostRewrite.ToString("0.0") + "qq";
+
+        }
+
+        else if (Cost >= 1E+66 && Cost < 1E+69)
+        {
+
+            CostRewrite = Cost / 1E+66;
+            CostText.text = CostRewrite.ToString("0.0") + "rr";
+
+        }
+
+        else if (Cost >= 1E+69 && Cost < 1E+72)
+        {
+
+            CostRewrite = Cost / 1E+69;
+            CostText.text = CostRewrite.ToString("0.0") + "ss";
+
+        }
+
+        else if (Cost >= 1E+72 && Cost < 1E+75)
+        {
+
+            CostRewrite = Cost / 1E+72;
+            CostText.text = CostRewrite.ToString("0.0") + "tt";
+
+        }
+
+        else if (Cost >= 1E+75 && Cost < 1E+78)
+        {
+
+            CostRewrite = Cost / 1E+75;
+            CostText.text = CostRewrite.ToString("0.0") + "uu";
+
+        }
+
+        else if (Cost >= 1E+78 && Cost < 1E+81)
+        {
+
+            CostRewrite = Cost / 1E+78;
+            CostText.text = CostRewrite.ToString("0.0") + "vv";
+
+        }
+
+        else if (Cost >= 1E+81 && Cost < 1E+84)
+        {
+
+            CostRewrite = Cost / 1E+81;
+            CostText.text = CostRewrite.ToString("0.0") + "ww";
+
+        }
+
+        else if (Cost >= 1E+84 && Cost < 1E+87)
+        {
+
+            CostRewrite = Cost / 1E+84;
+            CostText.text = CostRewrite.ToString("0.0") + "xx";
+
+        }
+
+        else if (Cost >= 1E+87 && Cost < 1E+90)
+        {
+
+            CostRewrite = Cost / 1E+87;
+            CostText.text = CostRewrite.ToString("0.0") + "yy";
+
+        }
+
+        else if (Cost >= 1E+90 && Cost < 1E+93)
+        {
+
+            CostRewrite = Cost / 1E+90;
+            CostText.text = CostRewrite.ToString("0.0") + "zz";
+
+        }
+
+        else if (Cost >= 1E+93 && Cost < 1E+96)
+        {
+
+            CostRewrite = Cost / 1E+93;
+            CostText.text = CostRewrite.ToString("0.0") + "AA";
+
+        }
+
+        else if (Cost >= 1E+96 && Cost < 1E+99)
+        {
+
+            CostRewrite = Cost / 1E+96;
+            CostText.text = CostRewrite.ToString("0.0") + "BB";
+
+        }
+
+        else if (Cost >= 1E+99 && Cost < 1E+102)
+        {
+
+            CostRewrite = Cost / 1E+99;
+            CostText.text = CostRewrite.ToString("0.0") + "CC";
+
+        }
+
+        else if (Cost >= 1E+102 && Cost < 1E+105)
+        {
+
+            CostRewrite = Cost / 1E+102;
+            CostText.text = CostRewrite.ToString("0.0") + "DD";
+
+        }
+
+        else if (Cost >= 1E+105 && Cost < 1E+108)
+        {
+
+            CostRewrite = Cost / 1E+105;
+            CostText.text = CostRewrite.ToString("0.0") + "EE";
+
+        }
+
+        else if (Cost >= 1E+108 && Cost < 1E+111)
+        {
+
+            CostRewrite = Cost / 1E+108;
+            CostText.text = CostRewrite.ToString("0.0") + "FF";
+
+        }
+
+        else if (Cost >= 1E+111 && Cost < 1E+114)
+        {
+
+            CostRewrite = Cost / 1E+111;
+            CostText.text = CostRewrite.ToString("0.0") + "GG";
+
+        }
+
+        else if (Cost >= 1E+114 && Cost < 1E+117)
+        {
+
+            CostRewrite = Cost / 1E+114;
+            CostText.text = CostRewrite.ToString("0.0") + "HH";
+
+        }
+
+        else if (Cost >= 1E+117 && Cost < 1E+120)
+        {
+
+            CostRewrite = Cost / 1E+117;
+            CostText.text = CostRewrite.ToString("0.0") + "II";
+
+        }
+
+        else if (Cost >= 1E+120 && Cost < 1E+123)
+        {
+
+            CostRewrite = Cost / 1E+120;
+            CostText.text = CostRewrite.ToString("0.0") + "JJ";
+
+        }
+
+        else if (Cost >= 1E+123 && Cost < 1E+126)
+        {
+
+            CostRewrite = Cost / 1E+123;
+            CostText.text = CostRewrite.ToString("0.0") + "KK";
+
+        }
+
+        else if (Cost >= 1E+126 && Cost < 1E+129)
+        {
+
+            CostRewrite = Cost / 1E+126;
+            CostText.text = CostRewrite.ToString("0.0") + "LL";
+
+        }
+
+        else if (Cost >= 1E+129 && Cost < 1E+132)
+        {
+
+            CostRewrite = Cost / 1E+129;
+            CostText.text = CostRewrite.ToString("0.0") + "MM";
+
+        }
+
+        else if (Cost >= 1E+132 && Cost < 1E+135)
+        {
+
+            CostRewrite = Cost / 1E+132;
+            CostText.text = CostRewrite.ToString("0.0") + "NN";
+
+        }
+
+        else if (Cost >= 1E+135 && Cost < 1E+138)
+        {
+
+            CostRewrite = Cost / 1E+135;
+            CostText.text = CostRewrite.ToString("0.0") + "OO";
+
+        }
+
+        else if (Cost >= 1E+138 && Cost < 1E+141)
+        {
+
+            CostRewrite = Cost / 1E+138;
+            CostText.text = CostRewrite.ToString("0.0") + "PP";
+
+        }
+
+        else if (Cost >= 1E+141 && Cost < 1E+144)
+        {
+
+            CostRewrite = Cost / 1E+141;
+            CostText.text = CostRewrite.ToString("0.0") + "QQ";
+
+        }
+
+        else if (Cost >= 1E+144 && Cost < 1E+147)
+        {
+
+            CostRewrite = Cost / 1E+144;
+            CostText.text = CostRewrite.ToString("0.0") + "RR";
+
+        }
+
+        else if (Cost >= 1E+147 && Cost < 1E+150)
+        {
+
+            CostRewrite = Cost / 1E+147;
+            CostText.text = CostRewrite.ToString("0.0") + "SS";
+
+        }
+
+        else if (Cost >= 1E+150 && Cost < 1E+153)
+        {
+
+            CostRewrite = Cost / 1E+150;
+            CostText.text = CostRewrite.ToString("0.0") + "TT";
+
+        }
+
+        else if (Cost >= 1E+153 && Cost < 1E+156)
+        {
+
+            CostRewrite = Cost / 1E+153;
+            CostText.text = CostRewrite.ToString("0.0") + "UU";
+
+        }
+
+        else if (Cost >= 1E+156 && Cost < 1E+159)
+        {
+
+            CostRewrite = Cost / 1E+156;
+            CostText.text = CostRewrite.ToString("0.0") + "VV";
+
+        }
+
+        else if (Cost >= 1E+159 && Cost < 1E+162)
+        {
+
+            CostRewrite = Cost / 1E+159;
+            CostText.text = CostRewrite.ToString("0.0") + "WW";
+
+        }
+
+        else if (Cost >= 1E+162 && Cost < 1E+165)
+        {
+
+            CostRewrite = Cost / 1E+162;
+            CostText.text = CostRewrite.ToString("0.0") + "XX";
+
+        }
+
+        else if (Cost >= 1E+165 && Cost < 1E+168)
+        {
+
+            CostRewrite = Cost / 1E+165;
+            CostText.text = CostRewrite.ToString("0.0") + "YY";
+
+        }
+
+        else if (Cost >= 1E+168 && Cost < 1E+171)
+        {
+
+            CostRewrite = Cost / 1E+168;
+            CostText.text = CostRewrite.ToString("0.0") + "ZZ";
+
+        }
+
+        else
+        {
+            // Reached for values from 1 to 999, negatives and anything at or above 1E+171. The "0"
+            // format prints a whole number with no suffix, so 250.6 shows as "251".
+            CostRewrite = Cost;
+            CostText.text = CostRewrite.ToString("0");
+        }
+    }
+
+    /// <summary>
+    /// Button handler. Cash is reduced here without being compared to Cost. That comparison happens
+    /// only in IfAbleCost, through the button's interactable flag.
+    /// </summary>
+    public void FoodBuy()
+    {
+        UIFunctions.Cash -= Cost;
+		// Saved right after the deduction, so the stored balance matches the in-memory one even if
+		// the later steps do not run.
+		SaveGame.Save<double>("Cash", UIFunctions.Cash);
+        // Refreshes the cash display after the save, so it reflects the reduced balance.
+        UIFunctions.CashUIFormula();
+
+        UIHome.FoodB.transform.localPosition = UIHome.BagOutside;
+        
+        // Copies this button's own sprite onto the pack image. Changing the button's image
+        // therefore changes what the bought pack shows.
+        UIHome.PackB.GetComponent<Image>().sprite = GetComponent<Image>().sprite;
+
+        // The "B3" id is saved under the "FoodB_Id" key. This is the record of which pack in the B
+        // slot was chosen.
+        UIHome.FoodB_Id = "B3";
+		SaveGame.Save<string>("FoodB_Id", UIHome.FoodB_Id);
+    }
+    
+    /// <summary>
+    /// Static, and it reads Food, which is set only in Start. Calling it before Start has run on an
+    /// instance throws on the null Food. Equal cash counts as affordable.
+    /// </summary>
+    public static void IfAbleCost()
+    {
+        if (UIFunctions.Cash < Cost)
+            Food.interactable = false;
+        else
+            Food.interactable = true;
+    }
+    
+    // Use this for initialization
+    void Start () 
+    {
+        // Found by hierarchy path, so renaming or moving these objects breaks the lookup. The
+        // result is stored in the static field, so the last instance to start wins.
+        Food = GameObject.Find("UI/Bag/FoodB/B3").GetComponent<Button>();
+        CostText = GameObject.Find("UI/Bag/FoodB/B3/Text").GetComponent<Text>();
+
+        // The label is built once, at start. A later change to the static Cost does not update it
+        // unless CostUIFormula runs again.
+        CostUIFormula();
+    }
+}
