@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using BayatGames.SaveGameFree;
 using DG.Tweening;
-using SimpleMan.CoroutineTasks;
 /// <summary>
 /// Shop button for food item A7. Cost and Food are static, so only one FoodA7 instance can be live;
 /// a second would overwrite Food and share the price.

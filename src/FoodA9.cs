@@ -1,5 +1,4 @@
 using BayatGames.SaveGameFree;
-using TheKiwiCoder;
 using UnityEngine;
 using UnityEngine.UI;
 

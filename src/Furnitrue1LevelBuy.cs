@@ -599,6 +599,7 @@ public class Furnitrue1LevelBuy : MonoBehaviour {
         LevelSlider.maxValue = 30;
 
         LevelNum = SaveGame.Load<uint>("Furnitrue01LevelNum");
+        HowUnlockNum();
         LevelNumText.text = LevelNum.ToString();
 
         // A fresh save starts the cost at 1000, while the level count defaults to 0.

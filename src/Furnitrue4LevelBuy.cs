@@ -595,6 +595,7 @@ public class Furnitrue4LevelBuy : MonoBehaviour
 
         // A missing key loads as 0, so a new game starts at level 0 with no furniture shown.
         LevelNum = SaveGame.Load<uint>("Furnitrue04LevelNum");
+        HowUnlockNum();
         LevelNumText.text = LevelNum.ToString();
 
         // The first price defaults to 2,000,000, which shows as "2.0M".

@@ -502,6 +502,7 @@ public class Furnitrue5LevelBuy : MonoBehaviour
         // With no save, a uint loads as 0, which means not yet bought. The cost then falls back to
         // 3,000,000,000 and the slider falls back to 0.
         LevelNum = SaveGame.Load<uint>("Furnitrue05LevelNum");
+        HowUnlockNum();
         LevelNumText.text = LevelNum.ToString();
         LevelCost = SaveGame.Load<double>("Furnitrue05LevelCost", 3000000000);
         // The cost text must be set after LevelCost is loaded, because the formatter reads the

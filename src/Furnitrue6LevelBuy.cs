@@ -549,6 +549,7 @@ public class Furnitrue6LevelBuy : MonoBehaviour
         LevelSlider.maxValue = 30;
         // A missing save key gives the uint default, 0, which means the slot has not been bought.
         LevelNum = BayatGames.SaveGameFree.SaveGame.Load<uint>("Furnitrue06LevelNum");
+        HowUnlockNum();
 
         LevelNumText.text = LevelNum.ToString();
 
