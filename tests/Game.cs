@@ -63,7 +63,8 @@ public sealed class Game
         foreach (var part in parts)
         {
             var newline = part.IndexOf('\n');
-            if (newline > 0 && part.Substring(0, newline).TrimEnd('\r') == command) found.Add(part.Substring(newline + 1));
+            if (newline < 0) newline = part.Length;
+            if (part.Substring(0, newline).TrimEnd('\r') == command) found.Add(part.Substring(Math.Min(newline + 1, part.Length)));
         }
         return found;
     }
