@@ -14,7 +14,7 @@ public sealed class Game
     static readonly TimeServer TimeService = new TimeServer();
     public static readonly string TimeProxy = "http://127.0.0.1:" + TimeService.Port;
 
-    public readonly string Saves = Directory.CreateTempSubdirectory("saves").FullName;
+    public readonly string Saves = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "saves", Guid.NewGuid().ToString("N"))).FullName;
     public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
 
     public static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
