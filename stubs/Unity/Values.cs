@@ -123,7 +123,6 @@ namespace UnityEngine
         }
 
         public string text => request.Result;
-        public bool isDone => request.IsCompleted;
 
         public override bool keepWaiting
         {
