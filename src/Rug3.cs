@@ -722,8 +722,6 @@ public class Rug3: MonoBehaviour
         {
             ProfitTimes *= 2;
             SaveGame.Save<double>("Cat03ProfitTimes", ProfitTimes);
-            // IfTimerFast compares Timer with 0.125f by equality. 0.125 is exactly representable
-            // as a float, so the comparison holds once this value is assigned.
             Timer = 0.125f;
             SaveGame.Save<float>("Cat03Timer", Timer);
         }
@@ -731,10 +729,10 @@ public class Rug3: MonoBehaviour
 
     void IfTimerFast()
     {
-        // Once the timer is at its floor, the fill bar is parked off screen with a fixed value of
+        // Once the timer is at or below its floor, the fill bar is parked off screen with a fixed value of
         // 0.1 out of 1. SliderStoped then keeps IfShowedCat from advancing it, and magic comes
         // from MagicingDoneFast instead.
-        if (Timer == 0.125f && SliderStoped == false)
+        if (Timer <= 0.125f && SliderStoped == false)
         {
             RugSlider.transform.localPosition = RugSliderOutside;
             RugSlider.GetComponent<Slider>().maxValue = 1;

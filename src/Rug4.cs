@@ -837,16 +837,15 @@ public class Rug4 : MonoBehaviour
     }
 
     /// <summary>
-    /// Once the cycle has reached its 0.125 s floor, the progress slider is moved off screen and
+    /// Once the cycle is at or below its 0.125 s floor, the progress slider is moved off screen and
     /// parked at 0.1 of 1. SliderStoped makes this run once and also stops IfShowedCat from
     /// advancing the slider, because payouts now come from MagicingDoneFast.
     /// </summary>
     private void IfTimerFast ()
     {
-        // This is an exact float comparison. It holds only after the else branch of TimerCutDown
-        // has written 0.125f. Until that happens, a Timer of 0.1171875 keeps the slider in play.
-        // During that time MagicingDoneFast is already paying out too.
-        if (Timer == 0.125 && SliderStoped == false)
+        // A Timer of 0.1171875, left by the last halving, parks the slider too, because
+        // MagicingDoneFast is already paying out at that value.
+        if (Timer <= 0.125 && SliderStoped == false)
         {
             RugSlider.transform.localPosition = RugSliderOutside;
             RugSlider.GetComponent<Slider>().maxValue = 1;

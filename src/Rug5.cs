@@ -706,8 +706,6 @@ public class Rug5 : MonoBehaviour
         {
             ProfitTimes *= 2;
             SaveGame.Save("Cat05ProfitTimes", ProfitTimes);
-            // It must be exactly 0.125, not just below it. IfTimerFast tests with ==, so only this
-            // value switches the rug slider off.
             Timer = 0.125f;
             SaveGame.Save("Cat05Timer", Timer);
         }
@@ -718,7 +716,7 @@ public class Rug5 : MonoBehaviour
         // slider, and ClearCat is the only place shown that sets it back to false. The slider is
         // parked off screen at a fixed 0.1/1, because production now comes from the 0.125 s
         // InvokeRepeating.
-        if (Timer == 0.125f && SliderStoped == false)
+        if (Timer <= 0.125f && SliderStoped == false)
         {
             RugSlider.transform.localPosition = RugSliderOutside;
             RugSlider.GetComponent<Slider>().maxValue = 1;
@@ -1451,7 +1449,7 @@ public class Rug5 : MonoBehaviour
         LevelNum.text = ProfitLevel.ToString();
     }
     /// <summary>
-    /// The bar advances before the fast-mode check. In the frame where Timer first equals 0.125,
+    /// The bar advances before the fast-mode check. In the frame where Timer first is at or below 0.125,
     /// IfFastSliderTrue starts the repeating tick and IfTimerFast then parks the slider.
     /// </summary>
     void Update()

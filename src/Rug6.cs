@@ -750,8 +750,8 @@ public class Rug6 : MonoBehaviour
     //在速度比较小的情况下关闭猫案拉霸条动画制度
     void IfTimerFast()
     {
-        //当速度等于0.125f时并且猫案拉霸条动画关闭功能还没开启时执行以下制度
-        if (Timer == 0.125f && SliderStoped == false)
+        //当速度小于等于0.125f时并且猫案拉霸条动画关闭功能还没开启时执行以下制度
+        if (Timer <= 0.125f && SliderStoped == false)
         {
             //将拉霸条至于看不见的地方使用户不能看到拉霸条消失
             RugSlider.transform.localPosition = RugSliderOutside;
@@ -1633,7 +1633,7 @@ public class Rug6 : MonoBehaviour
     }
     /// <summary>
     /// Every frame runs four steps in order: advance the bar, start fast collection when eligible,
-    /// hide the bar once Timer reaches 0.125, and refresh the purchase button.
+    /// hide the bar once Timer is at or below 0.125, and refresh the purchase button.
     /// </summary>
     void Update()
     {

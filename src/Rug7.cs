@@ -582,20 +582,17 @@ public class Rug7 : MonoBehaviour {
 		else if ( Timer <= 0.125f ) {
 			ProfitTimes *= 2;
 			SaveGame.Save ( "Cat07ProfitTimes", ProfitTimes );
-			// The time is reset to the literal 0.125 because IfTimerFast compares with == 0.125f.
-			// 0.125 is exactly representable as a float, so the equality holds only after this
-			// assignment, not after a halving.
 			Timer = 0.125f;
 			SaveGame.Save ( "Cat07Timer", Timer );
 		}
 	}
 	/// <summary>
-	/// Once the cycle time is 0.125 s, the timed bar is moved off screen and frozen at a dummy
+	/// Once the cycle time is at or below 0.125 s, the timed bar is moved off screen and frozen at a dummy
 	/// value. SliderStoped keeps RugSliderStart from running again, and the payouts then come from
 	/// the repeating invoke in MagicingDoneFast.
 	/// </summary>
 	void IfTimerFast () {
-		if ( Timer == 0.125f && !SliderStoped ) {
+		if ( Timer <= 0.125f && !SliderStoped ) {
 			RugSlider.transform.localPosition = RugSliderOutside;
 			RugSlider.GetComponent<Slider> ().maxValue = 1;
 			RugSlider.GetComponent<Slider> ().value = 0.1f;
@@ -1222,7 +1219,7 @@ public class Rug7 : MonoBehaviour {
 	}
 	/// <summary>
 	/// The order inside each frame matters. The slider advances first, then the fast mode may
-	/// start, and only then may the slider be hidden. On the frame the timer reaches 0.125, the
+	/// start, and only then may the slider be hidden. On the frame the timer reaches 0.125 or below, the
 	/// slider still advances once before it is stopped.
 	/// </summary>
 	void Update () {

@@ -764,7 +764,7 @@ public class Rug8 : MonoBehaviour
     /// <summary>
     /// Each call halves the timer while it is above .125. For example, 4500 → 2250 → … → 0.137 →
     /// 0.0687. Once the timer is at or below .125, each call instead doubles ProfitTimes and fixes
-    /// the timer at exactly .125. That exact value is what IfTimerFast tests for.
+    /// the timer at exactly .125.
     /// </summary>
     public static void TimerCutDown() //缩短计时时间
     {
@@ -778,7 +778,7 @@ public class Rug8 : MonoBehaviour
             ProfitTimes *= 2;
             BayatGames.SaveGameFree.SaveGame.Save("Cat08ProfitTimes", ProfitTimes);
             // Clamps the timer to exactly .125. A value that went below, such as 0.0687, is lifted
-            // back up, so the fast-mode check in IfTimerFast can match it.
+            // back up.
             Timer = .125f;
             BayatGames.SaveGameFree.SaveGame.Save("Cat08Timer", Timer);
         }
@@ -786,13 +786,13 @@ public class Rug8 : MonoBehaviour
     #endregion
 
     /// <summary>
-    /// Checks every frame. This matches only the exact .125 that TimerCutDown writes. It then moves
+    /// Checks every frame. This matches any timer at or below .125. It then moves
     /// the slider off screen and freezes it at one tenth of full, because MagicingDoneFast now pays
     /// on a fixed schedule instead.
     /// </summary>
     private void IfTimerFast() //时间够短，加速进度条时间方便挂机
     {
-        if (Timer == .125f && SliderStoped == false)
+        if (Timer <= .125f && SliderStoped == false)
         {
             RugSlider.transform.localPosition = RugSliderOutside;
             RugSlider.GetComponent<Slider>().maxValue = 1;
@@ -1026,7 +1026,7 @@ public class Rug8 : MonoBehaviour
         RugSlider.transform.localPosition = RugSliderInside;
         MagicOnFast = false;
         
-        ProfitTimesCost = 3500000000000000000;
+        ProfitTimesCost = 650000000000000;
         BayatGames.SaveGameFree.SaveGame.Save("Cat08ProfitTimesCost", ProfitTimesCost);
         ProfitTimesCostUIFormula();
         

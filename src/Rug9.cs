@@ -860,9 +860,9 @@ public class Rug9 : MonoBehaviour
     }
     private void IfTimerFast()
     {
-        // The exact float compare only matches because TimerCutDown stores the literal 0.125f. The
-        // bar is hidden once and frozen, and SliderStoped keeps this from repeating every frame.
-        if (Timer == 0.125f && !SliderStoped)
+        // A timer that the last halving left below 0.125 matches too. The bar is hidden once and
+        // frozen, and SliderStoped keeps this from repeating every frame.
+        if (Timer <= 0.125f && !SliderStoped)
         {
             RugSlider.transform.localPosition = RugSliderOutside;
             RugSlider.GetComponent<Slider>().maxValue = 1;
@@ -1082,7 +1082,7 @@ public class Rug9 : MonoBehaviour
         // it cancels the repeat.
         MagicOnFast = false;
 
-        ProfitTimesCost = 4E22;
+        ProfitTimesCost = 4E16;
         SaveGame.Save("Cat09ProfitTimesCost", ProfitTimesCost);
         ProfitTimesCostUIFormula();
 

@@ -64,13 +64,14 @@ public class UIFruits : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The whole bag is hidden along with the NewFruits panel, and Eggy comes back inside.
+	/// The whole bag is hidden along with the NewFruits panel, and the rugs and Eggy come back inside.
 	/// </summary>
 	public void NewFruitsOutside()
     {
 		NewFruits.transform.localPosition = UIHome.BagOutside;
 
 		Fruits.transform.localPosition = UIHome.BagOutside;
+		UIFunctions.Rugs.transform.localPosition = UIFunctions.RugsInside;
 		UIFunctions.Eggy.transform.localPosition = UIFunctions.EggyInside;
 	}
 

@@ -141,8 +141,7 @@ public class UIPhotos : MonoBehaviour
     /// <summary>
     /// Slides the current page one stop toward negative x. The checks compare x exactly against the
     /// stop values, so they only match once a tween has finished. While a page is still moving, its
-    /// x matches no stop: on N this falls into the else branch and jumps the tween to -1687.5, and
-    /// on R it does nothing.
+    /// x matches no stop and the click does nothing.
     /// </summary>
     public void ClickPhotoMoveR()
     {
@@ -156,7 +155,7 @@ public class UIPhotos : MonoBehaviour
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos3, 0.2f);
             }
-            else
+            else if (Photo_N.transform.localPosition.x == -562.5f)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos4, 0.2f);
             }
@@ -187,7 +186,7 @@ public class UIPhotos : MonoBehaviour
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos2, 0.2f);
             }
-            else
+            else if (Photo_N.transform.localPosition.x == 562.5f)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos1, 0.2f);
             }

@@ -20,6 +20,9 @@ public class ExtrasTests
         Assert.Equal("at (0, 0)", Game.Shown(output, "BackgroundImg/Rugs"));
         Assert.Equal(30, game.Saved<int>("Fruit_A"));
         Assert.Equal(10d, game.Saved<double>("Stone"));
+
+        output = game.Play("wait 2.5", "click UIHome.ClickBackedFruits", "click UIFruits.NewFruitsOutside", "show BackgroundImg/Rugs");
+        Assert.Equal("at (0, 0)", Game.Shown(output, "BackgroundImg/Rugs"));
     }
 
     [Fact]

@@ -87,6 +87,18 @@ public class RugTests
     }
 
     [Fact]
+    public void AHalvingThatLandsBelowTheFloorHidesTheBarAndPaysOnlyEightTimesASecond()
+    {
+        var game = new Game().Save("OldTime", Game.Now).Save("Cat09ShowedCat", true).Save("Cat09Profit", 1d)
+            .Save("Cat09Timer", 12600f / 65536).Save("UIMagic", 8e9).Save("Cat09ProfitLevel", 24u).Save("Cat09LevelSliderValue", 24f);
+        var output = game.Play("wait 2.5", "click Rug9.ClickLevel", "wait 0.5", "show BackgroundImg/Rugs/Rug9/Rug/MagicText",
+            "wait 1", "show BackgroundImg/Rugs/Rug9/Rug/MagicText", "show BackgroundImg/Rugs/Rug9/Rug/RugSlider");
+        var paid = Game.After(output, "show BackgroundImg/Rugs/Rug9/Rug/MagicText");
+        Assert.Equal(8 * 25, Paid(paid[1]) - Paid(paid[0]));
+        Assert.StartsWith("at (-2000,", Game.Shown(output, "BackgroundImg/Rugs/Rug9/Rug/RugSlider"));
+    }
+
+    [Fact]
     public void TheMultiplierChargesItsCostThenCostsAThousandTimesMore()
     {
         var game = Unlocked().Save("UIMagic", 300000d);
@@ -123,5 +135,7 @@ public class RugTests
         Assert.False(game.Saved<bool>("Cat01ShowedCat"));
         Assert.False(game.Saved<bool>("Cat02ShowedCat"));
         Assert.Equal(1u, game.Saved<uint>("Cat02ProfitLevel"));
+        Assert.Equal(6.5e14, game.Saved<double>("Cat08ProfitTimesCost"));
+        Assert.Equal(4e16, game.Saved<double>("Cat09ProfitTimesCost"));
     }
 }
