@@ -413,7 +413,7 @@ public class Rug4 : MonoBehaviour
     /// </summary>
     public static void ProfitGet()
     {
-        Magic += Profit * (double)ProfitLevel * ProfitTimes * UIHome.FurnitrueProfit * OffLength * UIFunctions.AdsTimesNum;
+        Magic += Profit * ProfitLevel * ProfitTimes * UIHome.FurnitrueProfit * OffLength * UIFunctions.AdsTimesNum;
     }
 
     /// <summary>

@@ -147,15 +147,15 @@ public class UIPhotos : MonoBehaviour
     {
         if (PhotoNum == 1)
         {
-            if (Photo_N.transform.localPosition.x == 1687.5f)
+            if (Photo_N.transform.localPosition.x == Photo_MovePos1.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos2, 0.2f);
             }
-            else if (Photo_N.transform.localPosition.x == 562.5f)
+            else if (Photo_N.transform.localPosition.x == Photo_MovePos2.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos3, 0.2f);
             }
-            else if (Photo_N.transform.localPosition.x == -562.5f)
+            else if (Photo_N.transform.localPosition.x == Photo_MovePos3.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos4, 0.2f);
             }
@@ -163,7 +163,7 @@ public class UIPhotos : MonoBehaviour
         else if (PhotoNum == 2)
         {
             // R moves only from 562.5 to -562.5. At -562.5 a right click does nothing.
-            if (Photo_R.transform.localPosition.x == 562.5f)
+            if (Photo_R.transform.localPosition.x == Photo_MovePos2.x)
             {
                 Photo_R.transform.DOLocalMove(Photo_MovePos3, 0.2f);
             }
@@ -178,15 +178,15 @@ public class UIPhotos : MonoBehaviour
     {
         if (PhotoNum == 1)
         {
-            if (Photo_N.transform.localPosition.x == -1687.5f)
+            if (Photo_N.transform.localPosition.x == Photo_MovePos4.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos3, 0.2f);
             }
-            else if (Photo_N.transform.localPosition.x == -562.5f)
+            else if (Photo_N.transform.localPosition.x == Photo_MovePos3.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos2, 0.2f);
             }
-            else if (Photo_N.transform.localPosition.x == 562.5f)
+            else if (Photo_N.transform.localPosition.x == Photo_MovePos2.x)
             {
                 Photo_N.transform.DOLocalMove(Photo_MovePos1, 0.2f);
             }
@@ -194,7 +194,7 @@ public class UIPhotos : MonoBehaviour
         else if (PhotoNum == 2)
         {
             // R moves only from -562.5 back to 562.5.
-            if (Photo_R.transform.localPosition.x == -562.5f)
+            if (Photo_R.transform.localPosition.x == Photo_MovePos3.x)
             {
                 Photo_R.transform.DOLocalMove(Photo_MovePos2, 0.2f);
             }
